@@ -292,8 +292,8 @@ namespace Nova.Models
 
             //String para crar el vaciado de información
             string strMenuPadre = "";
-            // Parents are laid out in rows of five. After each full row, the children of those
-            // five parents are emitted.
+            // Parents are laid out in rows of five. After each row, the children of its parents
+            // are emitted.
             int menuFilas = 5;
             int itemCount = 0;
 
@@ -321,8 +321,8 @@ namespace Nova.Models
                     "submenu" + procesoPadre.IdProcesosActividad.ToString(), (bool)procesoPadre.EsCompletado, procesoPadre.ControladorAccion);
 
 
-                // The ul is closed and the children are rendered only when a row reaches exactly
-                // five items.
+                // A full row is closed here and its children are rendered; a last row of fewer
+                // than five is closed after the loop.
                 if (itemCount == menuFilas)
                 {
                     itemCount = 0;
@@ -335,6 +335,13 @@ namespace Nova.Models
 
             }
 
+            if (itemCount > 0)
+            {
+                // The slots that the last row did not fill hold 0, not the ids of the row before.
+                Array.Clear(arrayPadres, itemCount, menuFilas - itemCount);
+                strMenuPadre += "</ul>";
+                strMenuPadre += getMenuProcesosHijos(arrayPadres);
+            }
 
             return strMenuPadre;
         }
@@ -390,8 +397,8 @@ namespace Nova.Models
                         "submenu" + procesoHijo.IdProcesosActividad.ToString(), (bool)procesoHijo.EsCompletado, procesoHijo.ControladorAccion);
 
 
-                    // A row closes at five children. A final row with fewer than five is not
-                    // closed by this loop.
+                    // A row closes at five children; a last row of fewer than five is closed
+                    // after this loop.
                     if (itemCountHijos == menuFilasHijos)
                     {
                         itemCountHijos = 0;
@@ -400,6 +407,10 @@ namespace Nova.Models
                 }
 
                 //SE TERMINA EL CICLO*********//
+                if (itemCountHijos > 0)
+                {
+                    strMenuHijos += "</ul>";
+                }
                 strMenuHijos += "</div>";
 
             }
