@@ -525,7 +525,7 @@ namespace Nova.Models
         /// <summary>
         /// Checks the child steps of this parent. The first query looks for any child not yet
         /// completed, with null counted as pending. The second looks for any child that has a
-        /// DiaEjecucion set.
+        /// DiaEjecucion set. The parent completes only when neither finds one.
         /// </summary>
         private static ValidacionProcesosActividad reglaCatalogos(short id)
         {
@@ -585,12 +585,6 @@ namespace Nova.Models
                         rtvalidacion.Mensaje = " Debe de atender el siguiente proceso" + consultactfecha.ProcesoActividad + " para poder continuar";
                         rtvalidacion.tipoMensaje = TipoMensaje.warning;
                     }
-                }
-                //VALIDO QUE NO HAYA CATALOGOS PENDIENTES
-                else
-                {
-                    rtvalidacion.EsCompletado = true;
-                    rtvalidacion.Error = false;
                 }
 
 
@@ -665,7 +659,7 @@ namespace Nova.Models
 
 
             //VALIDO QUE NO HAYA CATALOGOS PENDIENTES
-            var consultaestatustrabajador = bdcontext.Catalogos_ctInstitucionFinanciera.FirstOrDefault();
+            var consultaestatustrabajador = bdcontext.Catalogos_ctEstatusTrabajador.FirstOrDefault();
 
 
 
