@@ -133,69 +133,73 @@ namespace Nova.Models
         public static IEnumerable<ctProcesosActividad> getProcesosPadre()
         {
             //el contexto de la base de datos del cual se obtiene la información
-            bdNovaEntities myContext = new bdNovaEntities();
+            using (bdNovaEntities myContext = new bdNovaEntities())
+            {
 
-            //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
-            IEnumerable<ctProcesosActividad> temp = (from procesos in myContext.Procesos_ctProcesosActividad
-                                                     where procesos.IdProcesoActividadPadre == -1
-                                                     orderby procesos.Orden
-                                                     select new ctProcesosActividad
-                                                     {
-                                                         ProcesoActividad = procesos.ProcesoActividad,
-                                                         IdProcesosActividad = procesos.IdProcesosActividad,
-                                                         CssClass = procesos.CssClass,
-                                                         MensajeAlerta = procesos.MensajeAlerta,
-                                                         MensajeError = procesos.MensajeError,
-                                                         MensajeInformacion = procesos.MensajeInformacion,
-                                                         MensajeExito = procesos.MensajeExito,
-                                                         ControladorAccion = procesos.ControladorAccion,
-                                                         AñoEjecucion = procesos.AñoEjecucion,
-                                                         MesEjecucion = procesos.MesEjecucion,
-                                                         DiaEjecucion = procesos.DiaEjecucion,
-                                                         EsMostrarEnPadre = procesos.EsMostrarEnPadre,
-                                                         EsCompletado = procesos.EsCompletado == null ? false : procesos.EsCompletado,
-                                                         EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
-                                                         Orden = procesos.Orden
-                                                     });
+                //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
+                IEnumerable<ctProcesosActividad> temp = (from procesos in myContext.Procesos_ctProcesosActividad
+                                                         where procesos.IdProcesoActividadPadre == -1
+                                                         orderby procesos.Orden
+                                                         select new ctProcesosActividad
+                                                         {
+                                                             ProcesoActividad = procesos.ProcesoActividad,
+                                                             IdProcesosActividad = procesos.IdProcesosActividad,
+                                                             CssClass = procesos.CssClass,
+                                                             MensajeAlerta = procesos.MensajeAlerta,
+                                                             MensajeError = procesos.MensajeError,
+                                                             MensajeInformacion = procesos.MensajeInformacion,
+                                                             MensajeExito = procesos.MensajeExito,
+                                                             ControladorAccion = procesos.ControladorAccion,
+                                                             AñoEjecucion = procesos.AñoEjecucion,
+                                                             MesEjecucion = procesos.MesEjecucion,
+                                                             DiaEjecucion = procesos.DiaEjecucion,
+                                                             EsMostrarEnPadre = procesos.EsMostrarEnPadre,
+                                                             EsCompletado = procesos.EsCompletado == null ? false : procesos.EsCompletado,
+                                                             EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
+                                                             Orden = procesos.Orden
+                                                         }).ToList();
 
-            // The query is deferred; it runs against the database when the result is enumerated.
-            return temp;
+                // The list is read here, before the context is disposed.
+                return temp;
+            }
         }
         //****objeto para trabajar  con los menus***//
         public static IEnumerable<ctProcesosActividad> getProcesosHijos(short idpadre)
         {
 
             //el contexto de la base de datos del cual se obtiene la información
-            bdNovaEntities myContext = new bdNovaEntities();
+            using (bdNovaEntities myContext = new bdNovaEntities())
+            {
 
 
-            //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
-            IEnumerable<ctProcesosActividad> temp =
-                         (from procesos in myContext.Procesos_ctProcesosActividad
-                          where procesos.IdProcesoActividadPadre == idpadre
-                          orderby procesos.Orden
-                          select new ctProcesosActividad
-                          {
-                              ProcesoActividad = procesos.ProcesoActividad,
-                              IdProcesosActividad = procesos.IdProcesosActividad,
-                              CssClass = procesos.CssClass,
-                              MensajeAlerta = procesos.MensajeAlerta,
-                              MensajeError = procesos.MensajeError,
-                              MensajeInformacion = procesos.MensajeInformacion,
-                              MensajeExito = procesos.MensajeExito,
-                              ControladorAccion = procesos.ControladorAccion,
-                              AñoEjecucion = procesos.AñoEjecucion,
-                              MesEjecucion = procesos.MesEjecucion,
-                              DiaEjecucion = procesos.DiaEjecucion,
-                              EsMostrarEnPadre = procesos.EsMostrarEnPadre,
-                              EsCompletado = procesos.EsCompletado == null ? false : procesos.EsCompletado,
-                              EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
-                              Orden = procesos.Orden
-                          });
+                //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
+                IEnumerable<ctProcesosActividad> temp =
+                             (from procesos in myContext.Procesos_ctProcesosActividad
+                              where procesos.IdProcesoActividadPadre == idpadre
+                              orderby procesos.Orden
+                              select new ctProcesosActividad
+                              {
+                                  ProcesoActividad = procesos.ProcesoActividad,
+                                  IdProcesosActividad = procesos.IdProcesosActividad,
+                                  CssClass = procesos.CssClass,
+                                  MensajeAlerta = procesos.MensajeAlerta,
+                                  MensajeError = procesos.MensajeError,
+                                  MensajeInformacion = procesos.MensajeInformacion,
+                                  MensajeExito = procesos.MensajeExito,
+                                  ControladorAccion = procesos.ControladorAccion,
+                                  AñoEjecucion = procesos.AñoEjecucion,
+                                  MesEjecucion = procesos.MesEjecucion,
+                                  DiaEjecucion = procesos.DiaEjecucion,
+                                  EsMostrarEnPadre = procesos.EsMostrarEnPadre,
+                                  EsCompletado = procesos.EsCompletado == null ? false : procesos.EsCompletado,
+                                  EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
+                                  Orden = procesos.Orden
+                              }).ToList();
 
-            // The query runs when enumerated, so each call to getMenuProcesosHijos makes one
-            // database query per parent.
-            return temp;
+                // The list is read here, before the context is disposed; getMenuProcesosHijos makes
+                // one database query per parent.
+                return temp;
+            }
         }
 
         //****HTML PADRES MENU***//
