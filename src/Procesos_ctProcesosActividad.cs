@@ -137,7 +137,8 @@ namespace Nova.Models
             {
 
                 //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
-                IEnumerable<ctProcesosActividad> temp = (from procesos in myContext.Procesos_ctProcesosActividad
+                // The list is read here, before the context is disposed.
+                return (from procesos in myContext.Procesos_ctProcesosActividad
                                                          where procesos.IdProcesoActividadPadre == -1
                                                          orderby procesos.Orden
                                                          select new ctProcesosActividad
@@ -158,9 +159,6 @@ namespace Nova.Models
                                                              EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
                                                              Orden = procesos.Orden
                                                          }).ToList();
-
-                // The list is read here, before the context is disposed.
-                return temp;
             }
         }
         //****objeto para trabajar  con los menus***//
@@ -173,8 +171,9 @@ namespace Nova.Models
 
 
                 //la consulta a hacer, mapea los campos de la base de datos con objetos en tiempo de ejecucion            
-                IEnumerable<ctProcesosActividad> temp =
-                             (from procesos in myContext.Procesos_ctProcesosActividad
+                // The list is read here, before the context is disposed; getMenuProcesosHijos makes
+                // one database query per parent.
+                return (from procesos in myContext.Procesos_ctProcesosActividad
                               where procesos.IdProcesoActividadPadre == idpadre
                               orderby procesos.Orden
                               select new ctProcesosActividad
@@ -195,10 +194,6 @@ namespace Nova.Models
                                   EsEjecutadoUnaVez = procesos.EsEjecutadoUnaVez,
                                   Orden = procesos.Orden
                               }).ToList();
-
-                // The list is read here, before the context is disposed; getMenuProcesosHijos makes
-                // one database query per parent.
-                return temp;
             }
         }
 
