@@ -6,7 +6,6 @@ using System.Web;
 using System.Data;
 using System.Data.Entity;
 using System.Data.SqlTypes;
-using System.Collections.Generic;
 using System.Web.Mvc;
 
 
@@ -203,7 +202,6 @@ namespace Nova.Models
             // The icon text is "x" for a pending step and "F" for a completed one.
             string elementoList = "x";
             string elementoMensajePanel = "";
-            string elementoMensajeDiv = "";
             string elementoMensajePopover = "";
 
             // Child items get the subli_ prefix; only idpadre 0 switches to li_. The onclick
@@ -374,7 +372,7 @@ namespace Nova.Models
 
 
                 //Ciclo en el que se contruyen las cadenas de cada row de los Divs
-                strMenuHijos += "   <div  style= ' clear:both;' ></div>"; ;
+                strMenuHijos += "   <div  style= ' clear:both;' ></div>";
                 // This id is the target of both the hide script and the a_onClick toggle of the
                 // parent item.
                 strMenuHijos += "<div  id='submenu" + padre.ToString() + "' style=' margin:20px; width: 100%;height: 100%;position: relative; display:block;'  >";
